@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using FirstFloor.ModernUI.Presentation;
+using System.Windows.Controls.Primitives;
+
+namespace App
+{
+    /// <summary>
+    /// Attached property that numbers DataGrid rows and renumbers them when the items change.
+    /// </summary>
+    public sealed class RowNumberBehavior
+    {
+        public RowNumberBehavior()
+        {
+        }
+
+        /// <summary>
+        /// The default value and the property name both come from the packed resources.
+        /// </summary>
+        public static DependencyProperty DisplayRowNumberProperty;
+
+        static RowNumberBehavior()
+        {
+            DisplayRowNumberProperty = DependencyProperty.RegisterAttached(StringResources.ReadString(4941), typeof(bool), typeof(RowNumberBehavior), new PropertyMetadata(ResourceData.ReadInt32(472) != 0, DisplayRowNumberChanged));
+        }
+
+        public static bool GetDisplayRowNumber(DependencyObject target)
+        {
+            return (bool)(YAxisScale.Invoke(target, DisplayRowNumberProperty));
+        }
+
+        public static void SetDisplayRowNumber(DependencyObject target, bool value)
+        {
+            Holder0312.Invoke(target, DisplayRowNumberProperty, value);
+        }
+
+        /// <summary>
+        /// Each change gets its own holder, so handlers added for one grid capture only that grid.
+        /// </summary>
+        private static void DisplayRowNumberChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
+        {
+            RowHandlers handlers;
+            GridHolder gridHolder = new GridHolder();
+            gridHolder.Grid = sender as DataGrid;
+
+            // Handlers are attached only on the branch taken here; clearing the property is
+            // handled inside the handlers, not here.
+            if ((bool)ScrollCache.Call(ref e))
+            {
+                handlers = new RowHandlers();
+                handlers.Holder = gridHolder;
+                handlers.LoadingRowHandler = new EventHandler<DataGridRowEventArgs>(handlers.OnLoadingRow);
+                SharedInstanceHolder088.Invoke(gridHolder.Grid, handlers.LoadingRowHandler);
+                handlers.ItemsChangedHandler = new ItemsChangedEventHandler(handlers.OnItemsChanged);
+                Holder0432.Invoke(Bluff.Invoke(gridHolder.Grid), handlers.ItemsChangedHandler);
+            }
+        }
+
+        /// <summary>
+        /// Collects every descendant of type T, depth first, in visual tree order.
+        /// </summary>
+        private static List<T> FindVisualChildren<T>(Object parent) where T : Visual
+        {
+            List<T> list = new List<T>();
+            FindVisualChildren<T>(parent as DependencyObject, list);
+            return list;
+        }
+
+        private static void FindVisualChildren<T>(DependencyObject parent, List<T> results) where T : Visual
+        {
+            var count = ChildCounter.Call(parent);
+            // Start index and step come from the packed resources.
+            for (var i = ResourceData.ReadInt32(464); i < count; i += ResourceData.ReadInt32(468))
+            {
+                var childObject = ChunkReader.Call(parent, i);
+                if ((object)childObject is T)
+                {
+                    results.Add((object)childObject as T);
+                }
+                // Recursion continues through children of any type, so rows nested inside other
+                // elements are still found.
+                if ((object)childObject != null)
+                {
+                    FindVisualChildren<T>(childObject, results);
+                }
+            }
+        }
+
+        private sealed class GridHolder
+        {
+            public DataGrid Grid;
+        }
+
+        private sealed class RowHandlers
+        {
+            public GridHolder Holder;
+            public EventHandler<DataGridRowEventArgs> LoadingRowHandler;
+            public ItemsChangedEventHandler ItemsChangedHandler;
+            private static Action<DataGridRow> renumberRow;
+
+            /// <summary>
+            /// Each handler first checks the grid; when that check fails it detaches itself, so
+            /// turning the property off takes effect at the next event rather than at once.
+            /// </summary>
+            public void OnLoadingRow(object sender, DataGridRowEventArgs e)
+            {
+                if (!Holder0332.Call(Holder.Grid))
+                {
+                    Holder0972.Invoke(Holder.Grid, LoadingRowHandler);
+                    return;
+                }
+                // The row's value plus a fixed offset from the resources is written back to the
+                // row, which makes a zero-based index show as a one-based number.
+                SharedInstanceHolder120.Invoke(Holder0592.Invoke(e), (object)(DiskBlock.Invoke(Holder0592.Invoke(e)) + ResourceData.ReadInt32(5936)));
+            }
+
+            public void OnItemsChanged(object sender, ItemsChangedEventArgs e)
+            {
+                if (!Holder0332.Call(Holder.Grid))
+                {
+                    SharedInstanceHolder101.Invoke(Bluff.Invoke(Holder.Grid), ItemsChangedHandler);
+                    return;
+                }
+                // Only rows that exist in the visual tree are found, so with virtualization the
+                // rows scrolled out of view are numbered later by OnLoadingRow.
+                List<DataGridRow> rows = FindVisualChildren<DataGridRow>((object)Holder.Grid);
+                // The delegate is cached in a static field so repeated item changes do not
+                // allocate a new one.
+                if (renumberRow == null)
+                {
+                    renumberRow = new Action<DataGridRow>(RenumberRow);
+                }
+                Holder0372.Invoke(rows, renumberRow);
+            }
+
+            private static void RenumberRow(DataGridRow row)
+            {
+                SharedInstanceHolder120.Invoke(row, (object)(DiskBlock.Invoke(row) + ResourceData.ReadInt32(5940)));
+            }
+        }
+    }
+}

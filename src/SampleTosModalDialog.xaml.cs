@@ -1,0 +1,25 @@
+namespace App
+{
+    using System.IO;
+    using System.Reflection;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Shapes;
+    using FirstFloor.ModernUI.Presentation;
+
+    /// <summary>
+    /// Interaction logic for SampleTosModalDialog.xaml
+    /// </summary>
+    public sealed partial class NotesView : UserControl
+    {
+        public NotesView()
+        {
+            InitializeComponent();
+            // Built from the assembly location, so the file must ship in the Resources folder
+            // beside the executable.
+            var pt = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            var path = System.IO.Path.Combine(pt, @"Resources\TOS_YTPlDownloader.rtf");            
+            RichTextLoader.LoadRtf(notesBox, path);
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+
+namespace App
+{
+    /// <summary>
+    /// Process-wide state for the session; all members are static, so every window shares the same
+    /// playlists and user.
+    /// </summary>
+    static class SessionState
+    {
+        static List<String> playLists;
+        static String currentUser;
+        static String currentSecret;
+        static SessionState()
+        {
+            Beacon.Call(Holder0662.Call());
+        }
+        /// <summary>
+        /// Nothing here copies the list or guards access, so callers share and mutate the same
+        /// instance.
+        /// </summary>
+        internal static System.Collections.Generic.List<System.String> PlayLists
+        {
+            get { return playLists; }
+            set { playLists = value; }
+        }
+        internal static System.String CurrentUser
+        {
+            get { return currentUser; }
+            set { currentUser = value; }
+        }
+        /// <summary>
+        /// Kept in memory only for the lifetime of the process.
+        /// </summary>
+        internal static System.String CurrentSecret
+        {
+            get { return currentSecret; }
+            set { currentSecret = value; }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using Google.Apis.YouTube.v3.Data;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System.Web;
+
+namespace App
+{
+    using System.Windows;
+    using System.Windows.Controls;
+    using FirstFloor.ModernUI.Presentation;
+
+    /// <summary>
+    /// Interaction logic for YTPlaylistCreator.xaml
+    /// </summary>
+    public sealed partial class ItemsView : UserControl
+    {
+        public ItemsView()
+        {
+            InitializeComponent();
+            // Each view instance gets its own new view model; nothing is shared between instances.
+            DataContext = new ItemsViewModel();
+        }
+    }
+}
