@@ -58,6 +58,11 @@ namespace App
         }
 
         /// <summary>
+        /// The playlist view model that messages are sent to.
+        /// </summary>
+        internal PlaylistViewModel MessageSender { get; set; }
+
+        /// <summary>
         /// This command opens the link passed as its parameter.
         /// </summary>
         public RelayCommand NavigateCommand

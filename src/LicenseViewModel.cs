@@ -98,6 +98,14 @@ namespace App
 			}
 		}
 
+		/// <summary>
+		/// The shared playlist view model.
+		/// </summary>
+		internal PlaylistViewModel YouTubePlaylistVm
+		{
+			get { return PlaylistViewModel.GetInstance(); }
+		}
+
 		public RelayCommand NavigateCommand
 		{
 			get

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Web;
 using System.Windows;
+using HtmlAgilityPack;
 
 namespace App {
     /// <summary>
@@ -426,7 +427,7 @@ namespace App {
 
             // Looks for an item that already has the same PlayListId. FirstOrDefault gives null
             // when none match, and IndexOf(null) then returns -1, so the item is treated as new.
-            int indexOfData = SongList.IndexOf(SongList.Where(s => s.PlayListId == songModel.PlayListId).FirstOrDefault());
+            int indexOfData = SongList.IndexOf(SongList.Where(s => s.VideoID == songModel.VideoID).FirstOrDefault());
 
             // A duplicate is not added again; the existing entry is moved to the end, so the list
             // order follows the most recent arrival. For example, with three items and a match at

@@ -1,8 +1,14 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Input;
 
 namespace App
 {
+    /// <summary>
+    /// Handles the RelayCommand.ParameterChanged event.
+    /// </summary>
+    public delegate void CommandParameterChangedEventHandler(object sender, EventArgs e);
+
     /// <summary>
     /// Implmentation of ICommand that can delegate calls to resolvable methods.
     /// </summary>
@@ -46,6 +52,8 @@ namespace App
 
         private object _parameter;
 
+        private INotifyPropertyChanged _updateCanExecuteSource;
+
         /// <summary>
         /// Allows the canExecute to be set from external classes.
         /// </summary>
@@ -87,6 +95,28 @@ namespace App
                 if (parameterChanged != null)
                 {
                     parameterChanged(this, new EventArgs());
+                }
+            }
+        }
+
+        /// <summary>
+        /// While set, each PropertyChanged of this source raises CanExecuteChanged.
+        /// </summary>
+        public INotifyPropertyChanged UpdateCanExecuteOnPropertyChanged
+        {
+            get { return _updateCanExecuteSource; }
+            set
+            {
+                if (_updateCanExecuteSource != null)
+                {
+                    _updateCanExecuteSource.PropertyChanged -= OnSourcePropertyChanged;
+                }
+
+                _updateCanExecuteSource = value;
+
+                if (_updateCanExecuteSource != null)
+                {
+                    _updateCanExecuteSource.PropertyChanged += OnSourcePropertyChanged;
                 }
             }
         }
@@ -170,6 +200,15 @@ namespace App
         {
             EntryChangedHandler executed = Executing;
             executed?.Invoke(this, e);
+        }
+
+        private void OnSourcePropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            var changed = CanExecuteChanged;
+            if (changed != null)
+            {
+                changed(this, EventArgs.Empty);
+            }
         }
 
         #region ICommand Members
