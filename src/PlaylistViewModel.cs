@@ -13,7 +13,7 @@ namespace App {
     /// Single shared view model: the constructor is private and every caller goes through
     /// GetInstance, so all views bind to the same list, title and credentials.
     /// </summary>
-    internal sealed class PlaylistViewModel : NotifyPropertyChangedBase {
+    internal sealed class PlaylistViewModel : NotifyPropertyChangedBase, IDataErrorInfo {
         #region Constructors
         private PlaylistViewModel() {
             _songUrlToAdd = string.Empty;
@@ -187,6 +187,13 @@ namespace App {
                     RaisePropertyChanged("ClientSecret");
                 }
             }
+        }
+
+        /// <summary>
+        /// No error is given for the object as a whole.
+        /// </summary>
+        public string Error {
+            get { return null; }
         }
 
         /// <summary>
@@ -418,14 +425,14 @@ namespace App {
 
         /// <summary>
         /// Adds a video to the shared list, or moves an existing one to the end, keyed on
-        /// PlayListId. A null item is ignored.
+        /// VideoID. A null item is ignored.
         /// </summary>
         private void SongInfo_ProperyChanged(VideoItem songModel) {
             if (songModel == null) {
                 return;
             }
 
-            // Looks for an item that already has the same PlayListId. FirstOrDefault gives null
+            // Looks for an item that already has the same VideoID. FirstOrDefault gives null
             // when none match, and IndexOf(null) then returns -1, so the item is treated as new.
             int indexOfData = SongList.IndexOf(SongList.Where(s => s.VideoID == songModel.VideoID).FirstOrDefault());
 
@@ -471,10 +478,8 @@ namespace App {
             int insertedNo = 0;
             string listId = string.Empty;
 
-            // The text is URL-decoded and then HTML-decoded before being parsed as a Uri. A value
-            // that is not an absolute URI makes the Uri constructor throw, and that throw is not
-            // caught here.
-            NameValueCollection query = HttpUtility.ParseQueryString(new Uri(HttpUtility.HtmlDecode(HttpUtility.UrlDecode(playlistId))).Query);
+            // The copied link is URL-decoded and then HTML-decoded before its query is read.
+            NameValueCollection query = HttpUtility.ParseQueryString(new Uri(HttpUtility.HtmlDecode(HttpUtility.UrlDecode(songDesctoextractId))).Query);
 
             // The playlist request runs only when the query holds the expected key; otherwise
             // insertedNo stays 0 and the fallback below handles the link.
