@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Web;
 using HtmlAgilityPack;
 
@@ -13,11 +14,21 @@ namespace App
 
         /// <summary>
         /// Looks the query up with a web search and takes the play id ("watch?v=" and the video
-        /// id) of the first video link in the results; false when there is none.
+        /// id) of the first video link in the results; false when there is none or the search page
+        /// cannot be loaded.
         /// </summary>
         internal static bool TryGetPlayId(string query, out string playId)
         {
-            HtmlDocument results = new HtmlWeb().Load(SearchUrl + Uri.EscapeDataString(query));
+            HtmlDocument results;
+            try
+            {
+                results = new HtmlWeb().Load(SearchUrl + Uri.EscapeDataString(query));
+            }
+            catch (WebException)
+            {
+                playId = null;
+                return false;
+            }
             foreach (HtmlNode link in results.DocumentNode.Descendants("a"))
             {
                 string href = HttpUtility.UrlDecode(HtmlEntity.DeEntitize(link.GetAttributeValue("href", string.Empty)));
