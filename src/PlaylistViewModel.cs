@@ -504,26 +504,27 @@ namespace App {
             // playlist, and the single-video lookup is tried.
             if (insertedNo < 5) {
                 if (!GoogleSearchHelper.TryGetPlayId(playlistId, out playid)) {
-                    // When no play id can be found, a suffix is added to the title and the method
-                    // returns before the clear and create switches are set.
+                    // When no play id can be found, a suffix is added to the title and the
+                    // single-video lookup is skipped.
                     PlayListTitle = string.Concat(PlayListTitle, StringResources.ReadString(46400));
-                    return;
+                } else {
+                    try {
+                        IEnumerable<HtmlNode> nodes = GoogleSearchHelper.BuildItemsFromPlayId(playid, isSoloPlayist: true);
+
+                        // First throws when no node matches, and the catch below then adds the
+                        // same suffix to the title as when no play id is found.
+                        HtmlNode first = nodes.First(TitleIsPlaylist);
+
+                        title = first.InnerText;
+                        // The video id is the part of playid after a fixed offset read from
+                        // resources; a shorter playid throws and is told the same way.
+                        string videoId = playid.Substring(ResourceData.ReadInt32(6000));
+
+                        SongInfo_ProperyChanged(new VideoItem(videoId, title));
+                    } catch (Exception) {
+                        PlayListTitle = string.Concat(PlayListTitle, StringResources.ReadString(46400));
+                    }
                 }
-
-                try {
-                    IEnumerable<HtmlNode> nodes = GoogleSearchHelper.BuildItemsFromPlayId(playid, isSoloPlayist: true);
-
-                    // First throws when no node matches, and the catch below then drops the single
-                    // video without any message.
-                    HtmlNode first = nodes.First(TitleIsPlaylist);
-
-                    title = first.InnerText;
-                    // The video id is the part of playid after a fixed offset read from resources;
-                    // a shorter playid throws and is swallowed the same way.
-                    string videoId = playid.Substring(ResourceData.ReadInt32(6000));
-
-                    SongInfo_ProperyChanged(new VideoItem(videoId, title));
-                } catch (Exception) { }
             }
 
             // Clearing and playlist creation are switched on only when something is listed. They
