@@ -28,7 +28,7 @@ namespace App
 			var stringValue = value as String;
 			// Only a match with the text shown for false takes the first branch; any other input,
 			// including null, takes the second.
-			if (LayoutEngine.AreEqual (stringValue, StringResources.ReadString (7894)))
+			if (String.Equals (stringValue, StringResources.ReadString (7894)))
 			{
 				return ResourceData.ReadInt32 (1600) != 0;
 			}
