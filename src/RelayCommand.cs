@@ -23,12 +23,12 @@ namespace App
         /// This event is raised when an execution is pending. Use it to store away important parameters in
         /// prior to execution and then execute with custom code in the handlers.
         /// </summary>
-        public event EntryChangedHandler Executing;
+        public event CommandExecutingEventHandler Executing;
 
         /// <summary>
         /// This event is raised after an execution is completed.
         /// </summary>
-        public event PageChangedHandler Executed;
+        public event CommandExecutedEventHandler Executed;
 
         /// <summary>
         /// This event is raised when the Parameter property is set.
@@ -189,8 +189,7 @@ namespace App
         /// </summary>
         protected void RaiseExecuted(CommandEventArgs e)
         {
-            PageChangedHandler executed = Executed;
-            executed?.Invoke(this, e);
+            Executed?.Invoke(this, e);
         }
 
         /// <summary>
@@ -198,8 +197,7 @@ namespace App
         /// </summary>
         protected void RaiseExecuting(CancelCommandEventArgs e)
         {
-            EntryChangedHandler executed = Executing;
-            executed?.Invoke(this, e);
+            Executing?.Invoke(this, e);
         }
 
         private void OnSourcePropertyChanged(object sender, PropertyChangedEventArgs e)

@@ -12,14 +12,14 @@ using System.Windows.Navigation;
 namespace App
 {
     /// <summary>
-    /// Raised with the sender and details when the shown page changes.
+    /// Handles the RelayCommand.Executed event.
     /// </summary>
-    public delegate void PageChangedHandler(object sender, CommandEventArgs args);
+    public delegate void CommandExecutedEventHandler(object sender, CommandEventArgs args);
 
     /// <summary>
-    /// Raised with the sender and details when a list entry changes.
+    /// Handles the RelayCommand.Executing event.
     /// </summary>
-    public delegate void EntryChangedHandler(object sender, CancelCommandEventArgs args);
+    public delegate void CommandExecutingEventHandler(object sender, CancelCommandEventArgs args);
 
     internal static class Holder107
     {
