@@ -33,7 +33,7 @@ namespace App
 
         public AboutControl()
         {
-            Holder107.Call(this);
+            AboutControlInitializer.Call(this);
         }
 
         private void UpdateLink_Click(object sender, RoutedEventArgs e)
@@ -45,7 +45,7 @@ namespace App
 
         private void WebLink_RequestNavigate(object sender, RequestNavigateEventArgs e)
         {
-            Isle.Call(UriFactory.Call(Holder010.Invoke(Zinnia.Invoke(e))));
+            ProcessStarter.Call(StartInfoFactory.Call(AbsoluteUriGetter.Invoke(RequestUriGetter.Invoke(e))));
             HandledSetter.Invoke(e, ResourceData.ReadInt32(480) != 0);
         }
 
@@ -58,8 +58,8 @@ namespace App
                 return;
             }
             contentLoaded = ResourceData.ReadInt32(484) != 0;
-            Uri resourceLocater = SchemaValidator.Call(StringResources.ReadString(4974), (UriKind)ResourceData.ReadInt32(488));
-            SelfInstanceHolder098.Call(this, resourceLocater);
+            Uri resourceLocater = UriFactory.Call(StringResources.ReadString(4974), (UriKind)ResourceData.ReadInt32(488));
+            ComponentLoader.Call(this, resourceLocater);
         }
 
         [DebuggerNonUserCode]
@@ -74,7 +74,7 @@ namespace App
                     RootControl = (AboutControl)target;
                     return;
                 case 1:
-                    Holder029.Invoke((Hyperlink)target, new RequestNavigateEventHandler(WebLink_RequestNavigate));
+                    RequestNavigateAdder.Invoke((Hyperlink)target, new RequestNavigateEventHandler(WebLink_RequestNavigate));
                     return;
                 case 2:
                     ClickAdder.Invoke((Hyperlink)target, new RoutedEventHandler(UpdateLink_Click));

@@ -100,7 +100,7 @@ namespace App
             // Any nonzero stored value turns this on; only zero turns it off.
             lookJs = ResourceData.ReadInt32(1960) != 0;
             UserName = StringResources.ReadString(9416);
-            Version = VersionText.InvokeOn(Holder0342.Invoke(SharedInstanceHolder025.InvokeOn(AssemblySource.Invoke())));
+            Version = VersionText.InvokeOn(VersionGetter.Invoke(AssemblyNameGetter.InvokeOn(AssemblySource.Invoke())));
             strLicenseFile = StringResources.ReadString(9451);
             pk = StringResources.ReadString(9512);
             eccpk = StringResources.ReadString(11158);
@@ -149,12 +149,12 @@ namespace App
 
             // These calls run last, after all paths are in place, so anything they read from this
             // class sees finished values.
-            Holder0802.Invoke(GeometryParser.Invoke(StringResources.ReadString(11635)));
-            SelfInstanceHolder048.Invoke(StringResources.ReadString(12627));
-            Holder102.Invoke(StringResources.ReadString(12678));
-            BrushCache.Invoke(StringResources.ReadString(12711));
-            Holder1302.Invoke(StringResources.ReadString(12734));
-            SettingHolder.Invoke(StringResources.ReadString(12779));
+            IconPathSetter.Invoke(GeometryParser.Invoke(StringResources.ReadString(11635)));
+            CompanySetter.Invoke(StringResources.ReadString(12627));
+            CompanyUrlSetter.Invoke(StringResources.ReadString(12678));
+            CompanyFaqUrlSetter.Invoke(StringResources.ReadString(12711));
+            TitleSetter.Invoke(StringResources.ReadString(12734));
+            ShortTitleSetter.Invoke(StringResources.ReadString(12779));
         }
 
         /// <summary>
@@ -236,13 +236,13 @@ namespace App
         private static MenuItem CreateLicenseType(int nameId, int groupId, int numberId, int categoryId, int periodId)
         {
             MenuItem item = new MenuItem();
-            Holder137.InvokeOn(item, StringResources.ReadString(nameId));
-            Holder007.InvokeOn(item, StringResources.ReadString(groupId));
-            Holder0902.InvokeOn(item, ResourceData.ReadInt32(numberId));
-            Talon.InvokeOn(item, StringResources.ReadString(categoryId));
-            DeviceMonitor.InvokeOn(item, StringResources.ReadString(periodId));
+            MenuItemNameSetter.InvokeOn(item, StringResources.ReadString(nameId));
+            MenuItemGroupSetter.InvokeOn(item, StringResources.ReadString(groupId));
+            MenuItemNumberSetter.InvokeOn(item, ResourceData.ReadInt32(numberId));
+            MenuItemCategorySetter.InvokeOn(item, StringResources.ReadString(categoryId));
+            MenuItemPeriodSetter.InvokeOn(item, StringResources.ReadString(periodId));
             // Every license entry gets this same string, whatever the arguments.
-            Holder0452.InvokeOn(item, StringResources.ReadString(8081));
+            MenuItemCurrencySetter.InvokeOn(item, StringResources.ReadString(8081));
             return item;
         }
     }

@@ -29,12 +29,12 @@ namespace App
 
         public static bool GetDisplayRowNumber(DependencyObject target)
         {
-            return (bool)(YAxisScale.Invoke(target, DisplayRowNumberProperty));
+            return (bool)(PropertyValueGetter.Invoke(target, DisplayRowNumberProperty));
         }
 
         public static void SetDisplayRowNumber(DependencyObject target, bool value)
         {
-            Holder0312.Invoke(target, DisplayRowNumberProperty, value);
+            PropertyValueSetter.Invoke(target, DisplayRowNumberProperty, value);
         }
 
         /// <summary>
@@ -48,14 +48,14 @@ namespace App
 
             // Handlers are attached only on the branch taken here; clearing the property is
             // handled inside the handlers, not here.
-            if ((bool)ScrollCache.Call(ref e))
+            if ((bool)NewValueGetter.Call(ref e))
             {
                 handlers = new RowHandlers();
                 handlers.Holder = gridHolder;
                 handlers.LoadingRowHandler = new EventHandler<DataGridRowEventArgs>(handlers.OnLoadingRow);
-                SharedInstanceHolder088.Invoke(gridHolder.Grid, handlers.LoadingRowHandler);
+                LoadingRowAdder.Invoke(gridHolder.Grid, handlers.LoadingRowHandler);
                 handlers.ItemsChangedHandler = new ItemsChangedEventHandler(handlers.OnItemsChanged);
-                Holder0432.Invoke(Bluff.Invoke(gridHolder.Grid), handlers.ItemsChangedHandler);
+                ItemsChangedAdder.Invoke(ContainerGeneratorGetter.Invoke(gridHolder.Grid), handlers.ItemsChangedHandler);
             }
         }
 
@@ -75,7 +75,7 @@ namespace App
             // Start index and step come from the packed resources.
             for (var i = ResourceData.ReadInt32(464); i < count; i += ResourceData.ReadInt32(468))
             {
-                var childObject = ChunkReader.Call(parent, i);
+                var childObject = ChildGetter.Call(parent, i);
                 if ((object)childObject is T)
                 {
                     results.Add((object)childObject as T);
@@ -107,21 +107,21 @@ namespace App
             /// </summary>
             public void OnLoadingRow(object sender, DataGridRowEventArgs e)
             {
-                if (!Holder0332.Call(Holder.Grid))
+                if (!DisplayRowNumberGetter.Call(Holder.Grid))
                 {
-                    Holder0972.Invoke(Holder.Grid, LoadingRowHandler);
+                    LoadingRowRemover.Invoke(Holder.Grid, LoadingRowHandler);
                     return;
                 }
                 // The row's value plus a fixed offset from the resources is written back to the
                 // row, which makes a zero-based index show as a one-based number.
-                SharedInstanceHolder120.Invoke(Holder0592.Invoke(e), (object)(DiskBlock.Invoke(Holder0592.Invoke(e)) + ResourceData.ReadInt32(5936)));
+                RowHeaderSetter.Invoke(RowGetter.Invoke(e), (object)(RowIndexGetter.Invoke(RowGetter.Invoke(e)) + ResourceData.ReadInt32(5936)));
             }
 
             public void OnItemsChanged(object sender, ItemsChangedEventArgs e)
             {
-                if (!Holder0332.Call(Holder.Grid))
+                if (!DisplayRowNumberGetter.Call(Holder.Grid))
                 {
-                    SharedInstanceHolder101.Invoke(Bluff.Invoke(Holder.Grid), ItemsChangedHandler);
+                    ItemsChangedRemover.Invoke(ContainerGeneratorGetter.Invoke(Holder.Grid), ItemsChangedHandler);
                     return;
                 }
                 // Only rows that exist in the visual tree are found, so with virtualization the
@@ -133,12 +133,12 @@ namespace App
                 {
                     renumberRow = new Action<DataGridRow>(RenumberRow);
                 }
-                Holder0372.Invoke(rows, renumberRow);
+                RowListForEach.Invoke(rows, renumberRow);
             }
 
             private static void RenumberRow(DataGridRow row)
             {
-                SharedInstanceHolder120.Invoke(row, (object)(DiskBlock.Invoke(row) + ResourceData.ReadInt32(5940)));
+                RowHeaderSetter.Invoke(row, (object)(RowIndexGetter.Invoke(row) + ResourceData.ReadInt32(5940)));
             }
         }
     }

@@ -34,7 +34,7 @@ namespace App
         {
             GeneralTransformGroup generalTransformGroup = TransformGroupFactory.Call();
             generalTransformGroup.Children.Add(base.GetDesiredTransform(transform));
-            generalTransformGroup.Children.Add(SelfInstanceHolder029.Call(offsetX, offsetY));
+            generalTransformGroup.Children.Add(TranslateTransformFactory.Call(offsetX, offsetY));
             return generalTransformGroup;
         }
         public Double OffsetX
@@ -74,13 +74,13 @@ namespace App
         }
         protected override Size MeasureOverride(Size constraint)
         {
-            SharedInstanceHolder115.Invoke(rectangle, constraint);
-            return SharedInstanceHolder043.Invoke(rectangle);
+            ElementMeasurer.Invoke(rectangle, constraint);
+            return DesiredSizeGetter.Invoke(rectangle);
         }
         protected override Size ArrangeOverride(Size finalSize)
         {
             // The rectangle fills the whole arranged size, whatever size it measured.
-            Holder0242.Invoke(rectangle, new Rect(finalSize));
+            ElementArranger.Invoke(rectangle, new Rect(finalSize));
             return finalSize;
         }
         /// <summary>
@@ -99,7 +99,7 @@ namespace App
         {
             // The layer is null when the element is not under an AdornerDecorator; the update is
             // then skipped.
-            AdornerLayer adornerLayer = Holder068.Call(this) as AdornerLayer;
+            AdornerLayer adornerLayer = ParentGetter.Call(this) as AdornerLayer;
             if (adornerLayer != null)
             {
                 adornerLayer.Update(AdornedElement);

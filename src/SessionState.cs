@@ -14,7 +14,7 @@ namespace App
         static String currentSecret;
         static SessionState()
         {
-            Beacon.Call(Holder0662.Call());
+            PlayListsSetter.Call(StringListFactory.Call());
         }
         /// <summary>
         /// Nothing here copies the list or guards access, so callers share and mutate the same

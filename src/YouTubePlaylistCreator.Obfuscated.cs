@@ -21,7 +21,7 @@ namespace App
     /// </summary>
     public delegate void CommandExecutingEventHandler(object sender, CancelCommandEventArgs args);
 
-    internal static class Holder107
+    internal static class AboutControlInitializer
     {
         internal static void Call(AboutControl control)
         {
@@ -37,7 +37,7 @@ namespace App
         }
     }
 
-    internal static class Zinnia
+    internal static class RequestUriGetter
     {
         internal static Uri Invoke(RequestNavigateEventArgs e)
         {
@@ -45,7 +45,7 @@ namespace App
         }
     }
 
-    internal static class Holder010
+    internal static class AbsoluteUriGetter
     {
         internal static string Invoke(Uri uri)
         {
@@ -53,7 +53,7 @@ namespace App
         }
     }
 
-    internal static class UriFactory
+    internal static class StartInfoFactory
     {
         internal static ProcessStartInfo Call(string fileName)
         {
@@ -61,7 +61,7 @@ namespace App
         }
     }
 
-    internal static class Isle
+    internal static class ProcessStarter
     {
         internal static Process Call(ProcessStartInfo startInfo)
         {
@@ -69,7 +69,7 @@ namespace App
         }
     }
 
-    internal static class SchemaValidator
+    internal static class UriFactory
     {
         internal static Uri Call(string uriString, UriKind kind)
         {
@@ -77,7 +77,7 @@ namespace App
         }
     }
 
-    internal static class SelfInstanceHolder098
+    internal static class ComponentLoader
     {
         internal static void Call(object component, Uri resourceLocator)
         {
@@ -85,7 +85,7 @@ namespace App
         }
     }
 
-    internal static class Holder029
+    internal static class RequestNavigateAdder
     {
         internal static void Invoke(Hyperlink link, RequestNavigateEventHandler handler)
         {
@@ -117,7 +117,7 @@ namespace App
         }
     }
 
-    internal static class SharedInstanceHolder025
+    internal static class AssemblyNameGetter
     {
         internal static AssemblyName InvokeOn(Assembly assembly)
         {
@@ -125,7 +125,7 @@ namespace App
         }
     }
 
-    internal static class Holder0342
+    internal static class VersionGetter
     {
         internal static Version Invoke(AssemblyName name)
         {
@@ -149,7 +149,7 @@ namespace App
         }
     }
 
-    internal static class Holder0802
+    internal static class IconPathSetter
     {
         internal static void Invoke(Geometry value)
         {
@@ -157,7 +157,7 @@ namespace App
         }
     }
 
-    internal static class SelfInstanceHolder048
+    internal static class CompanySetter
     {
         internal static void Invoke(string value)
         {
@@ -165,7 +165,7 @@ namespace App
         }
     }
 
-    internal static class Holder102
+    internal static class CompanyUrlSetter
     {
         internal static void Invoke(string value)
         {
@@ -173,7 +173,7 @@ namespace App
         }
     }
 
-    internal static class BrushCache
+    internal static class CompanyFaqUrlSetter
     {
         internal static void Invoke(string value)
         {
@@ -181,7 +181,7 @@ namespace App
         }
     }
 
-    internal static class Holder1302
+    internal static class TitleSetter
     {
         internal static void Invoke(string value)
         {
@@ -189,7 +189,7 @@ namespace App
         }
     }
 
-    internal static class SettingHolder
+    internal static class ShortTitleSetter
     {
         internal static void Invoke(string value)
         {
@@ -205,7 +205,7 @@ namespace App
         }
     }
 
-    internal static class Holder137
+    internal static class MenuItemNameSetter
     {
         internal static void InvokeOn(MenuItem item, string value)
         {
@@ -213,7 +213,7 @@ namespace App
         }
     }
 
-    internal static class Holder007
+    internal static class MenuItemGroupSetter
     {
         internal static void InvokeOn(MenuItem item, string value)
         {
@@ -221,7 +221,7 @@ namespace App
         }
     }
 
-    internal static class Holder0902
+    internal static class MenuItemNumberSetter
     {
         internal static void InvokeOn(MenuItem item, int value)
         {
@@ -229,7 +229,7 @@ namespace App
         }
     }
 
-    internal static class Talon
+    internal static class MenuItemCategorySetter
     {
         internal static void InvokeOn(MenuItem item, string value)
         {
@@ -237,7 +237,7 @@ namespace App
         }
     }
 
-    internal static class DeviceMonitor
+    internal static class MenuItemPeriodSetter
     {
         internal static void InvokeOn(MenuItem item, string value)
         {
@@ -245,7 +245,7 @@ namespace App
         }
     }
 
-    internal static class Holder0452
+    internal static class MenuItemCurrencySetter
     {
         internal static void InvokeOn(MenuItem item, string value)
         {
@@ -253,7 +253,7 @@ namespace App
         }
     }
 
-    internal static class YAxisScale
+    internal static class PropertyValueGetter
     {
         internal static object Invoke(DependencyObject target, DependencyProperty property)
         {
@@ -261,7 +261,7 @@ namespace App
         }
     }
 
-    internal static class Holder0312
+    internal static class PropertyValueSetter
     {
         internal static void Invoke(DependencyObject target, DependencyProperty property, bool value)
         {
@@ -269,7 +269,7 @@ namespace App
         }
     }
 
-    internal static class ScrollCache
+    internal static class NewValueGetter
     {
         internal static object Call(ref DependencyPropertyChangedEventArgs e)
         {
@@ -277,7 +277,7 @@ namespace App
         }
     }
 
-    internal static class SharedInstanceHolder088
+    internal static class LoadingRowAdder
     {
         internal static void Invoke(DataGrid grid, EventHandler<DataGridRowEventArgs> handler)
         {
@@ -285,7 +285,7 @@ namespace App
         }
     }
 
-    internal static class Holder0972
+    internal static class LoadingRowRemover
     {
         internal static void Invoke(DataGrid grid, EventHandler<DataGridRowEventArgs> handler)
         {
@@ -293,7 +293,7 @@ namespace App
         }
     }
 
-    internal static class Bluff
+    internal static class ContainerGeneratorGetter
     {
         internal static ItemContainerGenerator Invoke(DataGrid grid)
         {
@@ -301,7 +301,7 @@ namespace App
         }
     }
 
-    internal static class Holder0432
+    internal static class ItemsChangedAdder
     {
         internal static void Invoke(ItemContainerGenerator generator, ItemsChangedEventHandler handler)
         {
@@ -309,7 +309,7 @@ namespace App
         }
     }
 
-    internal static class SharedInstanceHolder101
+    internal static class ItemsChangedRemover
     {
         internal static void Invoke(ItemContainerGenerator generator, ItemsChangedEventHandler handler)
         {
@@ -317,7 +317,7 @@ namespace App
         }
     }
 
-    internal static class Holder0332
+    internal static class DisplayRowNumberGetter
     {
         internal static bool Call(DataGrid grid)
         {
@@ -325,7 +325,7 @@ namespace App
         }
     }
 
-    internal static class Holder0592
+    internal static class RowGetter
     {
         internal static DataGridRow Invoke(DataGridRowEventArgs e)
         {
@@ -333,7 +333,7 @@ namespace App
         }
     }
 
-    internal static class DiskBlock
+    internal static class RowIndexGetter
     {
         internal static int Invoke(DataGridRow row)
         {
@@ -341,7 +341,7 @@ namespace App
         }
     }
 
-    internal static class SharedInstanceHolder120
+    internal static class RowHeaderSetter
     {
         internal static void Invoke(DataGridRow row, object header)
         {
@@ -349,7 +349,7 @@ namespace App
         }
     }
 
-    internal static class Holder0372
+    internal static class RowListForEach
     {
         internal static void Invoke(List<DataGridRow> rows, Action<DataGridRow> action)
         {
@@ -365,7 +365,7 @@ namespace App
         }
     }
 
-    internal static class ChunkReader
+    internal static class ChildGetter
     {
         internal static DependencyObject Call(DependencyObject parent, int index)
         {
@@ -381,7 +381,7 @@ namespace App
         }
     }
 
-    internal static class SelfInstanceHolder029
+    internal static class TranslateTransformFactory
     {
         internal static TranslateTransform Call(double offsetX, double offsetY)
         {
@@ -389,7 +389,7 @@ namespace App
         }
     }
 
-    internal static class SharedInstanceHolder115
+    internal static class ElementMeasurer
     {
         internal static void Invoke(UIElement element, Size availableSize)
         {
@@ -397,7 +397,7 @@ namespace App
         }
     }
 
-    internal static class SharedInstanceHolder043
+    internal static class DesiredSizeGetter
     {
         internal static Size Invoke(UIElement element)
         {
@@ -405,7 +405,7 @@ namespace App
         }
     }
 
-    internal static class Holder0242
+    internal static class ElementArranger
     {
         internal static void Invoke(UIElement element, Rect finalRect)
         {
@@ -413,7 +413,7 @@ namespace App
         }
     }
 
-    internal static class Holder068
+    internal static class ParentGetter
     {
         internal static DependencyObject Call(FrameworkElement element)
         {
@@ -421,7 +421,7 @@ namespace App
         }
     }
 
-    internal static class Holder0662
+    internal static class StringListFactory
     {
         internal static List<string> Call()
         {
@@ -429,7 +429,7 @@ namespace App
         }
     }
 
-    internal static class Beacon
+    internal static class PlayListsSetter
     {
         internal static void Call(List<string> value)
         {
