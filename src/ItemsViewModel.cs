@@ -14,7 +14,7 @@ namespace App
         /// </summary>
         public ItemsViewModel()
         {
-            playlist.RegisterMessageHandlers();
+            playlist.LoadCredentials();
             loginCommand = new RelayCommand(Login);
         }
 
@@ -34,7 +34,7 @@ namespace App
         private void Login()
         {
             playlist.IsLoginClicked = true;
-            playlist.RefreshCommandStates();
+            playlist.SaveCredentials();
             playlist.CanCreatePlaylist = playlist.CanCreatePlaylistNow();
         }
     }

@@ -65,15 +65,15 @@ namespace App {
                 // Change is raised only when a different collection reference is assigned;
                 // reassigning the same collection stays silent, and edits inside it are reported
                 // by the collection itself.
-                bool fOverim = false;
+                bool changed = false;
 
                 if (_songList != value) {
-                    fOverim = true;
+                    changed = true;
                 }
 
                 _songList = value;
 
-                if (fOverim && PropertyChanged != null) {
+                if (changed && PropertyChanged != null) {
                     //flag to redraw GUI
                     PropertyChanged(this, new PropertyChangedEventArgs("SongList"));
                 }
@@ -228,37 +228,37 @@ namespace App {
         /// CredentialStore's check; one failure is enough to return false.
         /// </summary>
         public bool CanCreatePlaylistNow() {
-            bool fOverim = true;
+            bool canCreate = true;
 
             if (string.IsNullOrEmpty(UserName) ||
                 string.IsNullOrEmpty(ClientSecret)) {
-                fOverim = false;
+                canCreate = false;
             }
 
             if (!CredentialStore.IsValidSecret(ClientSecret)) {
-                fOverim = false;
+                canCreate = false;
             }
 
-            return fOverim;
+            return canCreate;
         }
 
         /// <summary>
         /// Removing songs is only possible once a PlaylistID has been set.
         /// </summary>
         public bool CanRemoveSongs() {
-            bool fOverim = true;
+            bool canRemove = true;
 
             if (string.IsNullOrEmpty(PlaylistID)) {
-                fOverim = false;
+                canRemove = false;
             }
 
-            return fOverim;
+            return canRemove;
         }
 
         /// <summary>
-        /// Despite the name, this only saves the current user name and secret to CredentialStore.
+        /// Saves the current user name and secret to CredentialStore.
         /// </summary>
-        public void RefreshCommandStates() {
+        public void SaveCredentials() {
             CredentialStore.StoreUserName(UserName);
             CredentialStore.StoreClientSecret(ClientSecret);
         }
@@ -403,7 +403,7 @@ namespace App {
         /// Loads the saved credentials into the bound properties, raising change notifications for
         /// each.
         /// </summary>
-        internal void RegisterMessageHandlers() {
+        internal void LoadCredentials() {
             UserName = CredentialStore.Current.UserName;
             ClientSecret = CredentialStore.Current.ClientSecret;
         }
@@ -427,7 +427,7 @@ namespace App {
         /// Adds a video to the shared list, or moves an existing one to the end, keyed on
         /// VideoID. A null item is ignored.
         /// </summary>
-        private void SongInfo_ProperyChanged(VideoItem songModel) {
+        private void AddOrMoveVideo(VideoItem songModel) {
             if (songModel == null) {
                 return;
             }
@@ -453,8 +453,8 @@ namespace App {
         private async void StartPlayListInsertion() {
             // The source link is read from the clipboard, not from SongUrlToAdd, so this command
             // always acts on whatever text was last copied.
-            string songDesctoextractId = Clipboard.GetText(TextDataFormat.Text);
-            String playlistId = YoutubeFunctions.GetFullPlaylistId(songDesctoextractId);
+            string copiedText = Clipboard.GetText(TextDataFormat.Text);
+            String playlistId = YoutubeFunctions.GetFullPlaylistId(copiedText);
             // The title shows the parsed id at once, so on the early-exit paths below the user
             // still sees what was read.
             PlayListTitle = playlistId;
@@ -479,7 +479,7 @@ namespace App {
             string listId = string.Empty;
 
             // The copied link is URL-decoded and then HTML-decoded before its query is read.
-            NameValueCollection query = HttpUtility.ParseQueryString(new Uri(HttpUtility.HtmlDecode(HttpUtility.UrlDecode(songDesctoextractId))).Query);
+            NameValueCollection query = HttpUtility.ParseQueryString(new Uri(HttpUtility.HtmlDecode(HttpUtility.UrlDecode(copiedText))).Query);
 
             // The playlist request runs only when the query holds the expected key; otherwise
             // insertedNo stays 0 and the fallback below handles the link.
@@ -492,7 +492,7 @@ namespace App {
                     // duplicates and are only moved.
                     foreach (SongData item in playListItem) {
                         insertedNo = insertedNo + 1;
-                        SongInfo_ProperyChanged(new VideoItem(item));
+                        AddOrMoveVideo(new VideoItem(item));
                     }
                 } catch (Exception) { }
             }
@@ -513,14 +513,14 @@ namespace App {
 
                         // First throws when no node matches, and the catch below then adds the
                         // same suffix to the title as when no play id is found.
-                        HtmlNode first = nodes.First(TitleIsPlaylist);
+                        HtmlNode first = nodes.First(IsTitleNode);
 
                         title = first.InnerText;
                         // The video id is the part of playid after a fixed offset read from
                         // resources; a shorter playid throws and is told the same way.
                         string videoId = playid.Substring(ResourceData.ReadInt32(6000));
 
-                        SongInfo_ProperyChanged(new VideoItem(videoId, title));
+                        AddOrMoveVideo(new VideoItem(videoId, title));
                     } catch (Exception) {
                         PlayListTitle = string.Concat(PlayListTitle, StringResources.ReadString(46400));
                     }
@@ -538,7 +538,7 @@ namespace App {
         /// <summary>
         /// Matches a node by a node type and a tree depth, both read from resource data.
         /// </summary>
-        private static bool TitleIsPlaylist(HtmlNode s) {
+        private static bool IsTitleNode(HtmlNode s) {
             return (int)s.NodeType == ResourceData.ReadInt32(856) && s.Depth == ResourceData.ReadInt32(860);
         }
     }
