@@ -67,8 +67,7 @@ namespace App
         [EditorBrowsable(EditorBrowsableState.Never)]
         void IComponentConnector.Connect(int connectionId, object target)
         {
-            int num = connectionId;
-            switch (num - ResourceData.ReadInt32(492))
+            switch (connectionId - ResourceData.ReadInt32(492))
             {
                 case 0x00:
                     RootControl = (AboutControl)target;

@@ -29,7 +29,7 @@ namespace App
 
         public static bool GetDisplayRowNumber(DependencyObject target)
         {
-            return (bool)(PropertyValueGetter.Invoke(target, DisplayRowNumberProperty));
+            return (bool)PropertyValueGetter.Invoke(target, DisplayRowNumberProperty);
         }
 
         public static void SetDisplayRowNumber(DependencyObject target, bool value)
@@ -76,13 +76,13 @@ namespace App
             for (var i = ResourceData.ReadInt32(464); i < count; i += ResourceData.ReadInt32(468))
             {
                 var childObject = ChildGetter.Call(parent, i);
-                if ((object)childObject is T)
+                if (childObject is T)
                 {
-                    results.Add((object)childObject as T);
+                    results.Add(childObject as T);
                 }
                 // Recursion continues through children of any type, so rows nested inside other
                 // elements are still found.
-                if ((object)childObject != null)
+                if (childObject != null)
                 {
                     FindVisualChildren<T>(childObject, results);
                 }
@@ -114,7 +114,7 @@ namespace App
                 }
                 // The row's value plus a fixed offset from the resources is written back to the
                 // row, which makes a zero-based index show as a one-based number.
-                RowHeaderSetter.Invoke(RowGetter.Invoke(e), (object)(RowIndexGetter.Invoke(RowGetter.Invoke(e)) + ResourceData.ReadInt32(5936)));
+                RowHeaderSetter.Invoke(RowGetter.Invoke(e), RowIndexGetter.Invoke(RowGetter.Invoke(e)) + ResourceData.ReadInt32(5936));
             }
 
             public void OnItemsChanged(object sender, ItemsChangedEventArgs e)
@@ -126,7 +126,7 @@ namespace App
                 }
                 // Only rows that exist in the visual tree are found, so with virtualization the
                 // rows scrolled out of view are numbered later by OnLoadingRow.
-                List<DataGridRow> rows = FindVisualChildren<DataGridRow>((object)Holder.Grid);
+                List<DataGridRow> rows = FindVisualChildren<DataGridRow>(Holder.Grid);
                 // The delegate is cached in a static field so repeated item changes do not
                 // allocate a new one.
                 if (renumberRow == null)
@@ -138,7 +138,7 @@ namespace App
 
             private static void RenumberRow(DataGridRow row)
             {
-                RowHeaderSetter.Invoke(row, (object)(RowIndexGetter.Invoke(row) + ResourceData.ReadInt32(5940)));
+                RowHeaderSetter.Invoke(row, RowIndexGetter.Invoke(row) + ResourceData.ReadInt32(5940));
             }
         }
     }

@@ -20,12 +20,12 @@ namespace App
         /// Nothing here copies the list or guards access, so callers share and mutate the same
         /// instance.
         /// </summary>
-        internal static System.Collections.Generic.List<System.String> PlayLists
+        internal static List<String> PlayLists
         {
             get { return playLists; }
             set { playLists = value; }
         }
-        internal static System.String CurrentUser
+        internal static String CurrentUser
         {
             get { return currentUser; }
             set { currentUser = value; }
@@ -33,7 +33,7 @@ namespace App
         /// <summary>
         /// Kept in memory only for the lifetime of the process.
         /// </summary>
-        internal static System.String CurrentSecret
+        internal static String CurrentSecret
         {
             get { return currentSecret; }
             set { currentSecret = value; }
