@@ -10,7 +10,7 @@ namespace App
     using FirstFloor.ModernUI.Presentation;
 
     /// <summary>
-    /// Interaction logic for YTPlaylistCreator.xaml
+    /// Interaction logic for ItemsView.xaml
     /// </summary>
     public sealed partial class ItemsView : UserControl
     {

@@ -8,7 +8,7 @@ namespace App
     using FirstFloor.ModernUI.Presentation;
 
     /// <summary>
-    /// Interaction logic for SampleTosModalDialog.xaml
+    /// Interaction logic for NotesView.xaml
     /// </summary>
     public sealed partial class NotesView : UserControl
     {

@@ -4,7 +4,7 @@ namespace App
     using System.Windows.Navigation;
 
     /// <summary>
-    /// Interaction logic for ModernLayout.xaml
+    /// Interaction logic for LinkView.xaml
     /// </summary>
     public sealed partial class LinkView : UserControl
     {

@@ -6,7 +6,7 @@ namespace App
     using FirstFloor.ModernUI.Presentation;
 
     /// <summary>
-    /// Interaction logic for PlaylistPanel.xaml
+    /// Interaction logic for DocumentView.xaml
     /// </summary>
     public sealed partial class DocumentView : UserControl
     {
