@@ -165,23 +165,20 @@ namespace App
         }
 
         /// <summary>
-        /// Executes action or action2 as appropriate.
+        /// Executes ExecuteAction or ExecuteWithParameter as appropriate.
         /// </summary>
         protected void InvokeExecute(object param)
         {
-            Action action = ExecuteAction;
-            Action<object> action2 = ExecuteWithParameter;
-
             // Each constructor sets only one delegate, so the parameterless branch runs only for
             // the Action overload. If neither delegate is set, nothing runs but Executed is still
             // raised.
-            if (action != null)
+            if (ExecuteAction != null)
             {
-                action();
+                ExecuteAction();
                 return;
             }
 
-            action2?.Invoke(param);
+            ExecuteWithParameter?.Invoke(param);
         }
 
         /// <summary>
