@@ -44,12 +44,12 @@ namespace App
         }
 
         /// <summary>
-        /// Loads the page of the video that playId names, for that video alone when isSoloPlayist,
+        /// Loads the page of the video that playId names, for that video alone when isSoloPlaylist,
         /// and returns all of its nodes.
         /// </summary>
-        internal static IEnumerable<HtmlNode> BuildItemsFromPlayId(string playId, bool isSoloPlayist)
+        internal static IEnumerable<HtmlNode> BuildItemsFromPlayId(string playId, bool isSoloPlaylist)
         {
-            string page = isSoloPlayist ? playId.Split('&')[0] : playId;
+            string page = isSoloPlaylist ? playId.Split('&')[0] : playId;
             return new HtmlWeb().Load(string.Concat(AppSettings.youtubeUrl, page)).DocumentNode.Descendants();
         }
     }

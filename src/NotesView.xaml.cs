@@ -17,8 +17,8 @@ namespace App
             InitializeComponent();
             // Built from the assembly location, so the file must ship in the Resources folder
             // beside the executable.
-            var pt = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            var path = System.IO.Path.Combine(pt, @"Resources\TOS_YTPlDownloader.rtf");            
+            var dir = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            var path = System.IO.Path.Combine(dir, @"Resources\TOS_YTPlDownloader.rtf");            
             RichTextLoader.LoadRtf(notesBox, path);
         }
     }

@@ -509,7 +509,7 @@ namespace App {
                     PlayListTitle = string.Concat(PlayListTitle, StringResources.ReadString(46400));
                 } else {
                     try {
-                        IEnumerable<HtmlNode> nodes = GoogleSearchHelper.BuildItemsFromPlayId(playid, isSoloPlayist: true);
+                        IEnumerable<HtmlNode> nodes = GoogleSearchHelper.BuildItemsFromPlayId(playid, isSoloPlaylist: true);
 
                         // First throws when no node matches, and the catch below then adds the
                         // same suffix to the title as when no play id is found.
